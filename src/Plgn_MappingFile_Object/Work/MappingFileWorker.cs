@@ -53,21 +53,25 @@ namespace Plgn_MappingFile_Object.Work
             }
             // ファイルにデータを書き込み
             using (var fs = File.Open(fileName, FileMode.Create, FileAccess.ReadWrite , FileShare.ReadWrite))    // 共有モードパラメータを追加
-            using (var mmf = MemoryMappedFile.CreateFromFile(
-                fs,
-                null,
-                data.Length,
-                MemoryMappedFileAccess.ReadWrite,
-                null,
-                HandleInheritability.Inheritable,
-                leaveOpen: true))
-            using (var accessor = mmf.CreateViewAccessor())
             {
-                // Sets the file to exactly data.Length bytes, since the mapping can round the file
-                // size upward.
-                accessor.WriteArray(0, data, 0, data.Length);
-                // サイズ変わった場合の対応
+                // Mono refuses a capacity larger than the file instead of growing it.
                 fs.SetLength(data.Length);
+                using (var mmf = MemoryMappedFile.CreateFromFile(
+                    fs,
+                    null,
+                    data.Length,
+                    MemoryMappedFileAccess.ReadWrite,
+                    null,
+                    HandleInheritability.Inheritable,
+                    leaveOpen: true))
+                using (var accessor = mmf.CreateViewAccessor())
+                {
+                    // Sets the file to exactly data.Length bytes, since the mapping can round the file
+                    // size upward.
+                    accessor.WriteArray(0, data, 0, data.Length);
+                    // サイズ変わった場合の対応
+                    fs.SetLength(data.Length);
+                }
             }
         }
 
