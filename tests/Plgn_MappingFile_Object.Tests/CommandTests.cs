@@ -67,6 +67,17 @@ namespace Plgn_MappingFile_Object.Tests
         }
 
         [Fact]
+        public void SaveAll_ExportsAValueInASubfolderAndLoadAllRestoresIt()
+        {
+            Run("add", "name", "sub/c", "obj", "deep");
+            Run("save_all", "path", "c.json");
+            Directory.Delete(SharedFolder, true);
+
+            Assert.Equal("true", Run("load_all", "path", "c.json"));
+            Assert.Equal("\"deep\"", Run("get", "name", "sub/c"));
+        }
+
+        [Fact]
         public void LoadAll_FromAPathBesideTheScript_RestoresTheValuesAndSkipsNullEntries()
         {
             File.WriteAllText(Path.Combine(ScriptFolder, "c.json"), "[null,{\"Name\":\"b\",\"Json\":\"\\\"two\\\"\"}]");

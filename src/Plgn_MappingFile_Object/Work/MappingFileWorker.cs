@@ -171,7 +171,7 @@ namespace Plgn_MappingFile_Object.Work
             var l = new List<ContainerItem>();
             
             // Values that look like containers are left out of the export as well.
-            l.AddRange(Directory.EnumerateFiles(SharedDir).Where(x => !IsContainer(x)).Select(x => new ContainerItem { Name = Path.GetFileName(x), Json = Get(Path.GetFileName(x)) }));
+            l.AddRange(Directory.EnumerateFiles(SharedDir, "*", SearchOption.AllDirectories).Where(x => !IsContainer(x)).Select(x => new ContainerItem { Name = x.Substring(SharedDir.Length + 1), Json = Get(x.Substring(SharedDir.Length + 1)) }));
 
             var json = JsonConvert.SerializeObject(l);
             FileTools.WriteAllText(path, json);
