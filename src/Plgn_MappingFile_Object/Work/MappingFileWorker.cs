@@ -168,12 +168,12 @@ namespace Plgn_MappingFile_Object.Work
             {
                 return false;
             }
-            var l = new List<ContainerItem>();
+            var items = new List<ContainerItem>();
             
             // Values that look like containers are left out of the export as well.
-            l.AddRange(Directory.EnumerateFiles(SharedDir, "*", SearchOption.AllDirectories).Where(x => !IsContainer(x)).Select(x => new ContainerItem { Name = x.Substring(SharedDir.Length + 1), Json = Get(x.Substring(SharedDir.Length + 1)) }));
+            items.AddRange(Directory.EnumerateFiles(SharedDir, "*", SearchOption.AllDirectories).Where(x => !IsContainer(x)).Select(x => new ContainerItem { Name = x.Substring(SharedDir.Length + 1), Json = Get(x.Substring(SharedDir.Length + 1)) }));
 
-            var json = JsonConvert.SerializeObject(l);
+            var json = JsonConvert.SerializeObject(items);
             FileTools.WriteAllText(path, json);
             return true;
         }
@@ -186,23 +186,23 @@ namespace Plgn_MappingFile_Object.Work
                 return false;
             }
             var jsonString = File.ReadAllText(path);
-            var l = new List<ContainerItem>();
+            var items = new List<ContainerItem>();
             foreach (JToken obj in JArray.Parse(jsonString))
             {
                 var item = JsonConvert.DeserializeObject<ContainerItem>(obj.ToString());
                 // Null array entries are skipped; for example "[null,{...}]" loads one item.
                 if (item != null)
                 {
-                    l.Add(item);
+                    items.Add(item);
                 }
             }
-            foreach(var i in l)
+            foreach(var item in items)
             {
                 // Every name is checked before writing, so a container cannot write outside the
                 // shared folder.
-                var p = GetFullPathByName(i.Name);
-                byte[] jsonToWrite = Encoding.UTF8.GetBytes(i.Json);
-                WriteData(p, jsonToWrite);
+                var fullPath = GetFullPathByName(item.Name);
+                byte[] jsonToWrite = Encoding.UTF8.GetBytes(item.Json);
+                WriteData(fullPath, jsonToWrite);
             }
             return true;
         }
