@@ -98,7 +98,7 @@ namespace Plgn_MappingFile_Object
                     return await Task.Run(async () =>
                     {
                         // convert args
-                        var path = (args["path"] == "null" || args["path"] == "null!" || args["path"] == "NULL" || args["path"] == "None") == true ? null : args["path"];
+                        var path = args["path"] == "null" || args["path"] == "null!" || args["path"] == "NULL" || args["path"] == "None" ? null : args["path"];
 
                         // The FilePath attribute on the save_all parameter steers how a relative
                         // or missing path is resolved; renaming that parameter makes First throw.
@@ -118,7 +118,7 @@ namespace Plgn_MappingFile_Object
                     return await Task.Run(async () =>
                     {
                         // convert args
-                        var path = (args["path"] == "null" || args["path"] == "null!" || args["path"] == "NULL" || args["path"] == "None") == true ? null : args["path"];
+                        var path = args["path"] == "null" || args["path"] == "null!" || args["path"] == "NULL" || args["path"] == "None" ? null : args["path"];
 
                         // Same resolution as save_all; the parameter must stay named "path".
                         return Plgn_MappingFile.load_all(StringObjectConverter
