@@ -66,10 +66,10 @@ namespace Plgn_MappingFile_Object.Work
                     leaveOpen: true))
                 using (var accessor = mmf.CreateViewAccessor())
                 {
-                    // Sets the file to exactly data.Length bytes, since the mapping can round the file
-                    // size upward.
                     accessor.WriteArray(0, data, 0, data.Length);
                     // サイズ変わった場合の対応
+                    // Sets the file to exactly data.Length bytes, since the mapping can round the file
+                    // size upward.
                     fs.SetLength(data.Length);
                 }
             }
